@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class lEVELcONTROLLER : MonoBehaviour {
+	public GameObject[] levels;
+	public GameObject[] levelspan;
+
+	// Use this for initialization
+	void Start ()
+	{
+		// LevelSelection.count is a zero-based level index and must be below both array lengths.
+		levels [LevelSelection.count].SetActive (true);
+		levelspan [LevelSelection.count].SetActive (true);
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}
