@@ -175,13 +175,13 @@ public class Carselection : MonoBehaviour
 			}
 			else{
 				
-				// A locked car on Previous leaves the buttons as they were.
 				if (PlayerPrefs.GetInt ("car" + count) == 1) 
 				{
 					Buttons [0].SetActive (true);
 					Buttons [1].SetActive (false);
 				} else {
-					
+					Buttons [0].SetActive (false);
+					Buttons [1].SetActive (true);
 				}
 			}
 		} else if (btn == "Back") {

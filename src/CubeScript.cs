@@ -41,8 +41,7 @@ public class CubeScript : MonoBehaviour {
 	{
 
 
-		// The block runs once: index becomes -1, which the counter never equals again. The label
-		// shows the balance before the 200-coin award.
+		// The block runs once: index becomes -1, which the counter never equals again.
 		if (nextLevelTrues.counter == index) 
 		{
 			if (!isbanner)
@@ -54,9 +53,9 @@ public class CubeScript : MonoBehaviour {
 			// nextLevel runs 1.5 s later. It tries AdMob first, then Heyzap, then Unity Ads, and
 			// shows only the first that is ready.
 			Invoke ("nextLevel", 1.5f);
-			coinGet.text = PlayerPrefs.GetInt ("Coins").ToString ();
 			PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + 200);
 			PlayerPrefs.Save ();
+			coinGet.text = PlayerPrefs.GetInt ("Coins").ToString ();
 			nextLevelTrues.counter = 0;
 			index = -1;
 		}

@@ -46,8 +46,9 @@ public class rimcontrol : MonoBehaviour {
     }
 	// Use this for initialization
 	void Start () {
-        // Red becomes the selection on start. Pink and blue keep whatever they already held.
-        isred = false;
+        // Red becomes the selection on start.
+        pink = false;
+        blue = false;
         yellow = false;
         isred = true;
 	}
