@@ -370,8 +370,7 @@ namespace UnityEngine
 			}
 			foreach (var invocation in invokes.Where (i => i.due <= Time.time).OrderBy (i => i.due).ToList ()) {
 				invokes.Remove (invocation);
-				if (objects.Contains (invocation.script.gameObject))
-					Call (invocation.script, invocation.method);
+				Call (invocation.script, invocation.method);
 			}
 			objects.RemoveAll (destroyed.Contains);
 			invokes.RemoveAll (i => !objects.Contains (i.script.gameObject));
