@@ -41,11 +41,12 @@ public class swaripickup : MonoBehaviour {
         if(moveswaritoexitpos.istur)
         {
             // Time counts only while moveswaritoexitpos.istur is true and is never reset here.
-            // Past 5 seconds the timer is held at 6.
+            // Past 5 seconds the clear menu and its ad come once; isadshow keeps them from repeating.
             timer += Time.deltaTime;
-            if(timer>5)
+            if(timer>5 && isadshow == false)
             {
                 ClearLEvels();
+                isadshow = true;
                 timer = 6;
             }
         }

@@ -203,6 +203,9 @@ public class GamePlayTests : GameTest
 		Host.Run (0.4f);
 		Assert.True (On ("CleraMenu"));
 		Assert.Equal (1, Admob.interstitialsShown);
+		Heyzap.HZInterstitialAd.available = true;
+		Host.Run (1f);
+		Assert.Equal (0, Heyzap.HZInterstitialAd.shown);
 	}
 
 	[Fact]
