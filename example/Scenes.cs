@@ -166,7 +166,7 @@ public static class Scenes
 		timer.failedText = Obj ("FailedText");
 		Obj ("GamePlayController").AddComponent<GamePlayController> ().pausemenu = pause;
 		Obj ("PauseButton").AddComponent<PauseMenu> ().pausemenu = pause;
-		Obj ("Arrow").AddComponent<aRROWpOINT> ();
+		Obj ("Arrow").AddComponent<ArrowPoint> ();
 		var panels = Obj ("Panels").AddComponent<sampleUiController> ();
 		panels.clear = clear;
 		panels.failed = failed;
