@@ -143,7 +143,7 @@ public static class Scenes
 		var failed = Obj ("FailedPanel");
 		var pause = Obj ("PausePanel");
 		var cleared = Obj ("ClearedText");
-		var levels = Obj ("Levels").AddComponent<lEVELcONTROLLER> ();
+		var levels = Obj ("Levels").AddComponent<LevelController> ();
 		levels.levels = Objs (15, i => "Level" + (i + 1), false);
 		levels.levelspan = Objs (15, i => "Start" + (i + 1), false);
 		for (int level = 0; level < 15; level++) {

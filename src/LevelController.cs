@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class lEVELcONTROLLER : MonoBehaviour {
+public class LevelController : MonoBehaviour {
 	public GameObject[] levels;
 	public GameObject[] levelspan;
 
