@@ -45,7 +45,7 @@ public class swaripickup : MonoBehaviour {
             timer += Time.deltaTime;
             if(timer>5 && isadshow == false)
             {
-                ClearLEvels();
+                ClearLevels();
                 isadshow = true;
                 timer = 6;
             }
@@ -58,7 +58,7 @@ public class swaripickup : MonoBehaviour {
             isswaripickup = false;
         }
     }
-    void ClearLEvels()
+    void ClearLevels()
     {
         clearLevel.SetActive(true);  
         // Providers are tried in order AdMob, Heyzap, Unity Ads, and only the first ready one is
