@@ -187,7 +187,7 @@ public static class Scenes
 		customise.AddComponent<rimcontrol> ();
 
 		Obj ("RewardButton").AddComponent<UnityAdsRewardedButton> ().coinGet = coins;
-		Obj ("CoinsCounter").AddComponent<sxd> ().mytext = coins;
+		Obj ("CoinsCounter").AddComponent<CoinsCounter> ().mytext = coins;
 		var water = Obj ("Water");
 		water.AddComponent<Collider> ();
 		water.AddComponent<WaterMode> ();

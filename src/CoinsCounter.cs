@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class sxd : MonoBehaviour {
+public class CoinsCounter : MonoBehaviour {
     public Text mytext;
 	// Use this for initialization
 	void Start () {
